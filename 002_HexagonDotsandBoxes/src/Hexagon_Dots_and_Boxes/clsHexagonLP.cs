@@ -48,7 +48,7 @@ namespace Hexagon_Dots_and_Boxes
         {
             try
             {
-                System.IO.Stream stfc = System.IO.File.Create(stp + @"\Config.xml");
+                System.IO.Stream stfc = System.IO.File.Create(System.IO.Path.Combine(stp, "Config.xml"));
                 System.Runtime.Serialization.Formatters.Soap.SoapFormatter bfc = new
                     System.Runtime.Serialization.Formatters.Soap.SoapFormatter();
                 bfc.Serialize(stfc, this);
