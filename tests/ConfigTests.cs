@@ -26,7 +26,7 @@ public class ConfigTests
     [Fact]
     public void AnUnreadableFileGivesTheDefaults()
     {
-        using (var dir = new WorkFolder())
+        using (new WorkFolder())
         {
             File.WriteAllText("Config.xml", "not settings");
             Assert.Equal(4, cPropertyBag.LoadConfig().BnH);
