@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Windows.Forms;
 using Hexagon_Dots_and_Boxes;
 using Hexagon_Dots_and_Boxes.BaseClasses;
@@ -39,6 +40,23 @@ public class MainFormTests
             Assert.Empty(board.sList);
             Assert.Equal("0", Game.Get<Label[]>(f, "ScoreBoard")[1].Text);
             Assert.Contains(Game.Get<Label>(f, "lblctp").Text, new[] { "Blue", "Red" });
+        }
+    }
+
+    [Fact]
+    public void NewGameWhileTheCpuPlaysEndsTheOldGamesTurn()
+    {
+        using (new WorkFolder())
+        using (frmMain f = Game.Start())
+        {
+            Game.SmallGameOf(f, 0, 1);
+            typeof(frmMain).GetField("nTurn", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(f, 1);
+            f.BeginInvoke(new Action(() => Game.Get<Button>(f, "btnNewGame").PerformClick()));
+
+            Game.Call(f, "Play", (object)null);
+
+            Assert.All(Game.Board(f).vList, lv => Assert.Equal(1, lv.lValue));
+            Assert.Equal(0, Game.Get<int>(f, "nTurn"));
         }
     }
 

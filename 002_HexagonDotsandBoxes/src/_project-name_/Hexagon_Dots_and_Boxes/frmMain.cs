@@ -20,6 +20,7 @@ namespace Hexagon_Dots_and_Boxes
         Color[] pColors = new Color[6] { Color.Blue, Color.Red, Color.Green, Color.Purple, Color.Gold, Color.Orange };
 
         int nTurn;
+        int nGame; // New Game and closing end the game that a running Play loop belongs to
         bool HumanAccess;
         public object[] PlayerList;
         Label[] ScoreBoard;
@@ -86,6 +87,7 @@ namespace Hexagon_Dots_and_Boxes
         {
             for (int i = 0; i < nPlayers; i++) ScoreBoard[i].Text = "0";
             GameBoard.ResetBoard();
+            nGame++;
             Random r = new Random();
             nTurn = r.Next(0,nPlayers);
             SetCTlabel();
@@ -112,6 +114,7 @@ namespace Hexagon_Dots_and_Boxes
         }
         void Play(sVector sv)
         {
+            int game = nGame;
             if (PlayerList[nTurn] is cHumanPlayer)
             {
                 lVector lv = GameBoard.GethgqVector(sv);
@@ -144,6 +147,7 @@ namespace Hexagon_Dots_and_Boxes
                     while (_again)
                     {
                         Sleep(300);
+                        if (game != nGame) return;
                         sVector sv1 = cpu.Play(GameBoard);
                         if (sv1 != null)
                             _again = GameBoard.AddVector(sv1, ((cPlayer)(PlayerList[nTurn])).pColor);
@@ -197,6 +201,7 @@ namespace Hexagon_Dots_and_Boxes
         }
         private void frmMain_FormClosing(object sender, FormClosingEventArgs e)
         {
+            nGame++;
             Configs.SaveConfig(Application.StartupPath);
         }
     }
