@@ -175,7 +175,7 @@ namespace Hexagon_Dots_and_Boxes
             {
                 if (scores[p] < scores[i]) p = i;
             }
-            MessageBox.Show(pNames[p]+" Wins", "Game Over", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show((Array.LastIndexOf(scores, scores[p]) != p ? "Draw" : pNames[p]+" Wins"), "Game Over", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
         private int GameBoard_hgShadow()
         {
