@@ -749,6 +749,9 @@ namespace Hexagon_Dots_and_Boxes {
 				if(ofdeb.ShowDialog()==System.Windows.Forms.DialogResult.OK) {
 					Configs.SetExBot((int)rb.Tag,ofdeb.FileName);
 				}
+				else {
+					SetPlayerRB((int)rb.Tag,Configs.GetPlayer((int)rb.Tag));
+				}
 			}
 		}
 
