@@ -31,12 +31,14 @@ namespace Hexagon_Dots_and_Boxes
             {
                 try
                 {
-                    System.IO.Stream stfc = System.IO.File.OpenRead(cfgAddress);
-                    System.Runtime.Serialization.Formatters.Soap.SoapFormatter bfc = new
-                        System.Runtime.Serialization.Formatters.Soap.SoapFormatter();
-                    cPropertyBag tpb = (cPropertyBag)bfc.Deserialize(stfc);
-                    stfc.Close();
-                    return tpb;
+                    using (System.IO.Stream stfc = System.IO.File.OpenRead(cfgAddress))
+                    {
+                        System.Runtime.Serialization.Formatters.Soap.SoapFormatter bfc = new
+                            System.Runtime.Serialization.Formatters.Soap.SoapFormatter();
+                        cPropertyBag tpb = (cPropertyBag)bfc.Deserialize(stfc);
+                        stfc.Close();
+                        return tpb;
+                    }
                 }
                 catch { return new cPropertyBag(); }
             }
