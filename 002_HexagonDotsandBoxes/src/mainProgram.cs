@@ -40,6 +40,11 @@ namespace Hexagon_Dots_and_Boxes
 			{
 				components.Dispose();
 			}
+			if (disposing)
+			{
+				foreach (Pen[] pens in new Pen[][] { pList, dpList, spList })
+					foreach (Pen pen in pens) pen.Dispose();
+			}
 			base.Dispose(disposing);
 		}
 
