@@ -1,30 +1,31 @@
 using System;
 using System.Collections.Generic;
+using Hexagon_Dots_and_Boxes;
+using Hexagon_Dots_and_Boxes.BaseClasses;
 
 namespace ExBot
 {
-    public class cCpuPlayerT : Hexagon_Dots_and_Boxes.cPlayer, Hexagon_Dots_and_Boxes.ICpuPlayer, IComparer<Hexagon_Dots_and_Boxes.BaseClasses.psVector>
+    public class cCpuPlayerT : cPlayer, ICpuPlayer, IComparer<psVector>
     
     {
         public cCpuPlayerT(string tName, int tColor) : base(tName, tColor)
         {
         }
 
-        public Hexagon_Dots_and_Boxes.BaseClasses.sVector Play(Hexagon_Dots_and_Boxes.hgBoard GameBoard)
+        public sVector Play(hgBoard GameBoard)
         {
-            Hexagon_Dots_and_Boxes.BaseClasses.cHexagons hg = new Hexagon_Dots_and_Boxes.BaseClasses.cHexagons(GameBoard);
+            cHexagons hg = new cHexagons(GameBoard);
 
-            List<Hexagon_Dots_and_Boxes.BaseClasses.sVector> playableVectors = GetPlayableVectors(hg, GameBoard);
-            List<Hexagon_Dots_and_Boxes.BaseClasses.psVector> svPoints = new List<Hexagon_Dots_and_Boxes.BaseClasses.psVector>(playableVectors.Count);
+            List<sVector> playableVectors = GetPlayableVectors(hg, GameBoard);
+            List<psVector> svPoints = new List<psVector>(playableVectors.Count);
             svRemoveDuplicates(playableVectors);
             if (playableVectors.Count == 0) return null;
-            foreach (Hexagon_Dots_and_Boxes.BaseClasses.sVector v in playableVectors)
+            foreach (sVector v in playableVectors)
             {
                 int[,,] back = (int[,,])hg.gsB.Clone();
-                int points = 0;
-                points = EvalsVectorPoint(hg, v);
+                int points = EvalsVectorPoint(hg, v);
                 hg.gsB = back;
-                svPoints.Add(new Hexagon_Dots_and_Boxes.BaseClasses.psVector(v, points));
+                svPoints.Add(new psVector(v, points));
             }
             svPoints.Sort(this);
             int coincidences;
@@ -34,26 +35,26 @@ namespace ExBot
             return svPoints[coincidences].v;
         }
 
-        private int EvalsVectorPoint(Hexagon_Dots_and_Boxes.BaseClasses.cHexagons hg, Hexagon_Dots_and_Boxes.BaseClasses.sVector sv0)
+        private int EvalsVectorPoint(cHexagons hg, sVector sv0)
         {
 
-            Hexagon_Dots_and_Boxes.BaseClasses.sVector otherVec = Hexagon_Dots_and_Boxes.BaseClasses.cHexagons.GetOthersVector(sv0);
-            bool valF = (sv0.x >= (sv0.y >= hg.realH ? sv0.y - hg.realH + 1 : 0) && sv0.x < (sv0.y >= hg.realH ? hg.realW + hg.realH - 1 : hg.realW + sv0.y) && sv0.y >= 0 && sv0.y < hg.nH) ? true : false;
-            bool valOtherF = (otherVec.x >= (otherVec.y >= hg.realH ? otherVec.y - hg.realH + 1 : 0) && otherVec.x < (otherVec.y >= hg.realH ? hg.realW + hg.realH - 1 : hg.realW + otherVec.y) && otherVec.y >= 0 && otherVec.y < hg.nH) ? true : false;
+            sVector otherVec = cHexagons.GetOthersVector(sv0);
+            bool valF = sv0.x >= (sv0.y >= hg.realH ? sv0.y - hg.realH + 1 : 0) && sv0.x < (sv0.y >= hg.realH ? hg.realW + hg.realH - 1 : hg.realW + sv0.y) && sv0.y >= 0 && sv0.y < hg.nH;
+            bool valOtherF = otherVec.x >= (otherVec.y >= hg.realH ? otherVec.y - hg.realH + 1 : 0) && otherVec.x < (otherVec.y >= hg.realH ? hg.realW + hg.realH - 1 : hg.realW + otherVec.y) && otherVec.y >= 0 && otherVec.y < hg.nH;
             int n1 = 0, n2 = 0;
             int nHg1 = valF ? hg.nhgV(sv0.x, sv0.y) : -1;
             int nHg2 = valOtherF ? hg.nhgV(otherVec.x, otherVec.y) : -1;
-            if ((valF && nHg1 == 5))
+            if (valF && nHg1 == 5)
             {
                 n1 += CountHexagonsF6(hg, sv0);
             }
-            if ((valOtherF && nHg2 == 5))
+            if (valOtherF && nHg2 == 5)
             {
                 n2 += CountHexagonsF6(hg, otherVec);
             }
             while (true)
             {
-                if ((valF && nHg1 == 4))
+                if (valF && nHg1 == 4)
                 {
                     hg.gsB[sv0.y, sv0.x, sv0.l] = 1;
                     n1 = -CountHexagonsF5(hg, sv0);
@@ -61,7 +62,7 @@ namespace ExBot
                     nHg2 = valOtherF ? hg.nhgV(otherVec.x, otherVec.y) : -1;
                     continue;
                 }
-                if ((valOtherF && nHg2 == 4))
+                if (valOtherF && nHg2 == 4)
                 {
                     hg.gsB[otherVec.y, otherVec.x, otherVec.l] = 1;
                     n2 = -CountHexagonsF5(hg, otherVec);
@@ -76,7 +77,7 @@ namespace ExBot
             return (valF ? n1 : 10) + (valOtherF ? n2 : 10);
         }
 
-        private int CountHexagonsF6(Hexagon_Dots_and_Boxes.BaseClasses.cHexagons hg, Hexagon_Dots_and_Boxes.BaseClasses.sVector ss)
+        private int CountHexagonsF6(cHexagons hg, sVector ss)
         {
             int ns = 0;
             int posx = ss.x;
@@ -86,10 +87,10 @@ namespace ExBot
                 ns += 100;
 
                 int fe = hg.GetFEpos(posx, posy);
-                Hexagon_Dots_and_Boxes.BaseClasses.sVector svv = new Hexagon_Dots_and_Boxes.BaseClasses.sVector(posx, posy, fe);
+                sVector svv = new sVector(posx, posy, fe);
                 hg.gsB[svv.y, svv.x, svv.l] = 1;
-                Hexagon_Dots_and_Boxes.BaseClasses.sVector sv1 = Hexagon_Dots_and_Boxes.BaseClasses.cHexagons.GetOthersVector(svv);
-                if ((sv1.x >= 0 && sv1.x < hg.nW && sv1.y >= 0 && sv1.y < hg.nH))
+                sVector sv1 = cHexagons.GetOthersVector(svv);
+                if (sv1.x >= 0 && sv1.x < hg.nW && sv1.y >= 0 && sv1.y < hg.nH)
                 {
                     hg.gsB[sv1.y, sv1.x, sv1.l] = 1;
                     posx = sv1.x;
@@ -101,7 +102,7 @@ namespace ExBot
             return ns;
         }
 
-        private int CountHexagonsF5(Hexagon_Dots_and_Boxes.BaseClasses.cHexagons hg, Hexagon_Dots_and_Boxes.BaseClasses.sVector ss)
+        private int CountHexagonsF5(cHexagons hg, sVector ss)
         {
             int ns = 0;
             int posx = ss.x;
@@ -110,10 +111,10 @@ namespace ExBot
             {
                 ns += 100;
                 int fe = hg.GetFEpos(posx, posy);
-                Hexagon_Dots_and_Boxes.BaseClasses.sVector svv = new Hexagon_Dots_and_Boxes.BaseClasses.sVector(posx, posy, fe);
+                sVector svv = new sVector(posx, posy, fe);
                 hg.gsB[svv.y, svv.x, svv.l] = 1;
-                Hexagon_Dots_and_Boxes.BaseClasses.sVector sv1 = Hexagon_Dots_and_Boxes.BaseClasses.cHexagons.GetOthersVector(svv);
-                if ((sv1.x >= 0 && sv1.x < hg.nW && sv1.y >= 0 && sv1.y < hg.nH))
+                sVector sv1 = cHexagons.GetOthersVector(svv);
+                if (sv1.x >= 0 && sv1.x < hg.nW && sv1.y >= 0 && sv1.y < hg.nH)
                 {
                     hg.gsB[sv1.y, sv1.x, sv1.l] = 1;
                     posx = sv1.x;
@@ -124,7 +125,7 @@ namespace ExBot
             return ns;
         }
 
-        private void svRemoveDuplicates(List<Hexagon_Dots_and_Boxes.BaseClasses.sVector> sv)
+        private void svRemoveDuplicates(List<sVector> sv)
         {
             for (int c = sv.Count - 1; c >= 0; c--)
             {
@@ -132,32 +133,32 @@ namespace ExBot
             }
         }
 
-        private bool svHaveEqual(List<Hexagon_Dots_and_Boxes.BaseClasses.sVector> sv, Hexagon_Dots_and_Boxes.BaseClasses.sVector v)
+        private bool svHaveEqual(List<sVector> sv, sVector v)
         {
 
-            foreach (Hexagon_Dots_and_Boxes.BaseClasses.sVector n in sv)
+            foreach (sVector n in sv)
             {
                 if (svAreEquals(n, v)) return true;
             }
             return false;
         }
 
-        private bool svAreEquals(Hexagon_Dots_and_Boxes.BaseClasses.sVector a, Hexagon_Dots_and_Boxes.BaseClasses.sVector b)
+        private bool svAreEquals(sVector a, sVector b)
         {
-            Hexagon_Dots_and_Boxes.BaseClasses.sVector otherB = Hexagon_Dots_and_Boxes.BaseClasses.cHexagons.GetOthersVector(b);
+            sVector otherB = cHexagons.GetOthersVector(b);
             if ((a.x == otherB.x && a.y == otherB.y) && a.l == otherB.l) return true;
 
             return false;
         }
 
-        private List<Hexagon_Dots_and_Boxes.BaseClasses.sVector> GetPlayableVectors(Hexagon_Dots_and_Boxes.BaseClasses.cHexagons hg, Hexagon_Dots_and_Boxes.hgBoard gb)
+        private List<sVector> GetPlayableVectors(cHexagons hg, hgBoard gb)
         {
 
             int w = gb.bWidth;
             int h = gb.bHeight;
 
 
-            List<Hexagon_Dots_and_Boxes.BaseClasses.sVector> retList = new List<Hexagon_Dots_and_Boxes.BaseClasses.sVector>(gb.notPlayedVectors * 2);
+            List<sVector> retList = new List<sVector>(gb.notPlayedVectors * 2);
 
             for (int y = 0; y <= h * 2 - 2; y++)
             {
@@ -166,7 +167,7 @@ namespace ExBot
                 {
                     for (int l = 0; l < 6; l++)
                     {
-                        if (hg.gsB[y, x, l] == 0) retList.Add(new Hexagon_Dots_and_Boxes.BaseClasses.sVector(x, y, l));
+                        if (hg.gsB[y, x, l] == 0) retList.Add(new sVector(x, y, l));
                     }
                 }
             }
@@ -176,29 +177,28 @@ namespace ExBot
             return retList;
         }
 
-        private List<Hexagon_Dots_and_Boxes.BaseClasses.psVector> GetsVectorPoints(List<Hexagon_Dots_and_Boxes.BaseClasses.sVector> pV, Hexagon_Dots_and_Boxes.BaseClasses.cHexagons phg, Hexagon_Dots_and_Boxes.hgBoard gb)
+        private List<psVector> GetsVectorPoints(List<sVector> pV, cHexagons phg, hgBoard gb)
         {
 
-            List<Hexagon_Dots_and_Boxes.BaseClasses.psVector> VectorPoints = new List<Hexagon_Dots_and_Boxes.BaseClasses.psVector>(pV.Count);
+            List<psVector> VectorPoints = new List<psVector>(pV.Count);
 
-            foreach (Hexagon_Dots_and_Boxes.BaseClasses.sVector n in pV)
+            foreach (sVector n in pV)
             {
-                Hexagon_Dots_and_Boxes.BaseClasses.sVector ot;
-                ot = Hexagon_Dots_and_Boxes.BaseClasses.cHexagons.GetOthersVector(n);
+                sVector ot = cHexagons.GetOthersVector(n);
                 int vPoint =
                     ((ot.x < (ot.y >= gb.bHeight ? ot.y - gb.bHeight + 1 : 0)) ||
                     (ot.x >= (ot.y >= gb.bHeight ? gb.bWidth + gb.bHeight - 1 : gb.bWidth + ot.y)) ||
                     (ot.y < 0) ||
                     (ot.y >= phg.nH))
                     ? phg.gsB[n.y, n.x, n.l] + 10 : phg.gsB[n.y, n.x, n.l] + phg.gsB[ot.y, ot.x, ot.l];
-                VectorPoints.Add(new Hexagon_Dots_and_Boxes.BaseClasses.psVector(n.x, n.y, n.l, vPoint));
+                VectorPoints.Add(new psVector(n.x, n.y, n.l, vPoint));
             }
 
 
             return VectorPoints;
         }
 
-        public int Compare(Hexagon_Dots_and_Boxes.BaseClasses.psVector x, Hexagon_Dots_and_Boxes.BaseClasses.psVector y)
+        public int Compare(psVector x, psVector y)
         {
             return -x.p + y.p;
         }
