@@ -200,11 +200,9 @@ namespace Hexagon_Dots_and_Boxes
             foreach (sVector t in availVectors)
             {
                 int[, ,] oldgsB;
-                int tempV = 0;
-
                 oldgsB = (int[, ,])ghg.gsB.Clone();
 
-                tempV = EvalsVectorPoint(ghg, t);
+                int tempV = EvalsVectorPoint(ghg, t);
 
                 ghg.gsB = oldgsB;
                 epsVectors.Add(new psVector(t, tempV));
@@ -423,7 +421,7 @@ namespace Hexagon_Dots_and_Boxes
                 throw new Exception("Bad Assembly.");
         }
 
-        #region IcpuPlayer Members
+        #region ICpuPlayer Members
 
         public sVector Play(hgBoard GameBoard)
         {

@@ -109,8 +109,7 @@ namespace Hexagon_Dots_and_Boxes
         void Sleep(int ms)
         {
             Application.DoEvents();
-            Thread thisThread = System.Threading.Thread.CurrentThread;
-            thisThread.Join(ms);
+            Thread.CurrentThread.Join(ms);
         }
         void Play(sVector sv)
         {
@@ -120,7 +119,7 @@ namespace Hexagon_Dots_and_Boxes
                 lVector lv = GameBoard.GethgqVector(sv);
                 lv.lValue = ((cPlayer)(PlayerList[nTurn])).pColor;
                 if (GameBoard.vList.Contains(lv)) return;
-                bool played = GameBoard.AddVector(lv, (sVector)sv);
+                bool played = GameBoard.AddVector(lv, sv);
                 if (!played)
                 {
                     nTurn++; nTurn %= nPlayers;
@@ -190,8 +189,8 @@ namespace Hexagon_Dots_and_Boxes
 
         private void btnOpt_Click(object sender, System.EventArgs e)
         {
-            FrmOpt f2 = new FrmOpt(Configs);
-            if (f2.ShowDialog(this) != DialogResult.OK)
+            FrmOpt options = new FrmOpt(Configs);
+            if (options.ShowDialog(this) != DialogResult.OK)
             {
                 return;
             }

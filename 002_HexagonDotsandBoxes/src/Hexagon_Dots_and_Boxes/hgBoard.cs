@@ -195,7 +195,7 @@ namespace Hexagon_Dots_and_Boxes
 		}
 		#endregion
 
-		#region "Score"
+		#region "Shadow"
 		BaseClasses.lVector LastShadow = new BaseClasses.lVector(new BaseClasses.lPoint(), new BaseClasses.lPoint(), -1);
 		#endregion
 
@@ -366,9 +366,7 @@ namespace Hexagon_Dots_and_Boxes
 			int c2Y = 0;
 			BaseClasses.lPoint hgPos;
 			hgPos = new BaseClasses.lPoint(sv.x, sv.y);
-			int vValue;
-			vValue = sv.l;
-			switch (vValue)
+			switch (sv.l)
 			{
 				// "  __"
 				case 0:

@@ -19,7 +19,7 @@ namespace Hexagon_Dots_and_Boxes.BaseClasses
 
         public cHexagons(hgBoard gb)
         {
-            realW = gb.bWidth; ;
+            realW = gb.bWidth;
             realH = gb.bHeight;
             nW = (gb.bWidth + gb.bHeight - 1);
             nH = (gb.bHeight * 2 - 1);
