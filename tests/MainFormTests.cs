@@ -68,7 +68,7 @@ public class MainFormTests
         {
             Game.Call(f, "btnNewGame_Click", null, EventArgs.Empty);
             hgBoard board = Game.Board(f);
-            var click = Game.Get<hgBoard.hgClickedDelegate>(board, "d");
+            var click = Game.Get<hgBoard.hgClickedDelegate>(board, "hgClickedHandlers");
             Func<int> turn = () => Game.Get<int>(f, "nTurn");
 
             int first = turn();

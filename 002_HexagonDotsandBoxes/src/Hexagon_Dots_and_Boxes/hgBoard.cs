@@ -155,41 +155,41 @@ namespace Hexagon_Dots_and_Boxes
 
 		#region "Delegates"
 		public delegate void hgClickedDelegate(BaseClasses.sVector sv);
-		private hgClickedDelegate d;
+		private hgClickedDelegate hgClickedHandlers;
 		public event hgClickedDelegate hgClicked
 		{
 			add
 			{
 				lock (this)
 				{
-					d = (hgClickedDelegate)System.Delegate.Combine(d, value);
+					hgClickedHandlers = (hgClickedDelegate)System.Delegate.Combine(hgClickedHandlers, value);
 				}
 			}
 			remove
 			{
 				lock (this)
 				{
-					d = (hgClickedDelegate)System.Delegate.Remove(d, value);
+					hgClickedHandlers = (hgClickedDelegate)System.Delegate.Remove(hgClickedHandlers, value);
 				}
 			}
 		}
 
 		public delegate int hgShadowDelegate();
-		private hgShadowDelegate g;
+		private hgShadowDelegate hgShadowHandlers;
 		public event hgShadowDelegate hgShadow
 		{
 			add
 			{
 				lock (this)
 				{
-					g = (hgShadowDelegate)System.Delegate.Combine(g, value);
+					hgShadowHandlers = (hgShadowDelegate)System.Delegate.Combine(hgShadowHandlers, value);
 				}
 			}
 			remove
 			{
 				lock (this)
 				{
-					g = (hgShadowDelegate)System.Delegate.Remove(g, value);
+					hgShadowHandlers = (hgShadowDelegate)System.Delegate.Remove(hgShadowHandlers, value);
 				}
 			}
 		}
@@ -659,7 +659,7 @@ namespace Hexagon_Dots_and_Boxes
 		{
 			BaseClasses.sVector p;
 			p = GetClickedhg(new System.Drawing.Point(e.X, e.Y));
-			d(p);
+			hgClickedHandlers(p);
 		}
 
 		private void hgBoard_MouseMove(System.Object sender, System.Windows.Forms.MouseEventArgs e)
@@ -669,7 +669,7 @@ namespace Hexagon_Dots_and_Boxes
 			BaseClasses.lVector t;
 			t = GethgqVector(p);
 			int shade;
-			shade = g();
+			shade = hgShadowHandlers();
 			if (BaseClasses.lVector.Equals(t, LastShadow) || shade == -1)
 			{
 				return;
