@@ -725,7 +725,7 @@ namespace Hexagon_Dots_and_Boxes {
 			Configs.Players=GetPlayers();
 		}
 		private int[] GetPlayers() {
-			int[] p=new int[6];
+			int[] p=new int[frmMain.MaxPlayers];
 			for(int i=0;i<nudnp.Value;i++) {
 				for(int j=0;j<3;j++) {
 					if(pRB[i,j].Checked==true) {

@@ -19,7 +19,7 @@ namespace Hexagon_Dots_and_Boxes
             prop.Add("BDotR", 3);
             prop.Add("BLineW", 2);
             prop.Add("nPlayers", 2);
-            prop.Add("Players", new int[6]);
+            prop.Add("Players", new int[frmMain.MaxPlayers]);
             prop.Add("ExBot", new string[6] {"_", "_", "_", "_", "_", "_" });
         }
 
