@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Runtime.Serialization.Formatters.Soap;
 using Hexagon_Dots_and_Boxes.BaseClasses;
 using System.Threading;
 

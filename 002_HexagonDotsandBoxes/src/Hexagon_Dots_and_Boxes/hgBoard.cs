@@ -1,8 +1,6 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Runtime.Serialization.Formatters.Soap;
 
 namespace Hexagon_Dots_and_Boxes
 {

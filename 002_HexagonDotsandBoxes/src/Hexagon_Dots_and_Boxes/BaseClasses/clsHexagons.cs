@@ -62,7 +62,7 @@ namespace Hexagon_Dots_and_Boxes.BaseClasses
                 ApplysVector(sv);
         }
 
-        //Fill gs Base on real gb
+        //Mark a drawn side in both hexagons that share it
         public void ApplysVector(sVector sv)
         {
             int x = sv.x;
